@@ -9,10 +9,10 @@ public class Load_Game : MonoBehaviour
     void Start()
     {
 
-        // Each Resources.Load result is discarded, so these calls keep no reference to any asset.
-        Resources.Load("Assets/Resources/Bugs");
-        Resources.Load("Assets/Resources/Interface");
-        Resources.Load("Assets/Resources/WBG");
+        // Each Resources.LoadAll result is discarded, so these calls keep no reference to any asset.
+        Resources.LoadAll("Bugs");
+        Resources.LoadAll("Interface");
+        Resources.LoadAll("WBG");
 
         // Both master volumes are reset to full each time this Start runs.
         Sound.master_music_volume = 1;

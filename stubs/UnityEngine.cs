@@ -122,6 +122,13 @@ namespace UnityEngine
         {
             return Load<Object>(path);
         }
+
+        /// <summary>Every asset in the folder under Assets/Resources/ at this path, or none.</summary>
+        public static Object[] LoadAll(string path)
+        {
+            string folder = Path.Combine(Application.dataPath, "Resources", path);
+            return Directory.Exists(folder) ? Directory.GetFiles(folder).Select(file => new Object { name = Path.GetFileNameWithoutExtension(file) }).ToArray() : new Object[0];
+        }
     }
 
     public static class Debug
