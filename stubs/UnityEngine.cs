@@ -118,11 +118,6 @@ namespace UnityEngine
             return file == null ? null : new T { name = Path.GetFileNameWithoutExtension(file) };
         }
 
-        public static Object Load(string path)
-        {
-            return Load<Object>(path);
-        }
-
         /// <summary>Every asset in the folder under Assets/Resources/ at this path, or none.</summary>
         public static Object[] LoadAll(string path)
         {
