@@ -63,8 +63,8 @@ public class Bug : MonoBehaviour
         // Get a random bug.  Make sure it is not the the same bug that was just displayed
         do
         {
-            // Next(n) returns 0 to n-1, so every index is valid; with 37 bugs the retry chance per
-            // draw is 1 in 37.
+            // Next(n) returns 0 to n-1, so every index is valid; with the 40 bugs of the list the
+            // retry chance per draw is 1 in 40.
             num = randNum.Next(lstBugs.Count);
             Selected_Bug = lstBugs[num];
         } while (thisBug == Selected_Bug);
